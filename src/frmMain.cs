@@ -634,7 +634,7 @@ namespace IEAnalysis
 																					 this.menuProperty,
 																					 this.menuExit});
 			this.menuFile.Text = "파일(&F)";
-			this.menuFile.Click += new System.EventHandler(this.menuFile_Click);
+			this.menuFile.Popup += new System.EventHandler(this.menuFile_Click);
 			// 
 			// menuSave
 			// 
@@ -763,7 +763,7 @@ namespace IEAnalysis
 																					 this.menuSP34,
 																					 this.menuIEShow});
 			this.menuView.Text = "보기(&V)";
-			this.menuView.Click += new System.EventHandler(this.menuView_Click);
+			this.menuView.Popup += new System.EventHandler(this.menuView_Click);
 			// 
 			// menuHTMLTag
 			// 
@@ -1938,18 +1938,18 @@ namespace IEAnalysis
 				string strTemp = objElement.getAttribute("src", 0).ToString();
 
 				// A leading "./" is dropped, so "./a.htm" is resolved like "a.htm". Any exception,
-				// for example a src shorter than the prefix being tested or a missing src, makes
-				// the result "". Callers then treat the frame as about:blank.
-				if(strTemp.Substring(0, 2) == "./")
+				// for example a missing src, makes the result "". Callers then treat the frame as
+				// about:blank.
+				if(strTemp.StartsWith("./"))
 				{
 					strTemp = strTemp.Substring(2, strTemp.Length - 2);
 				}
 
-				if(strTemp.Substring(0, 1) == "/")
+				if(strTemp.StartsWith("/"))
 				{
 					strReturn = "http://" + objDocument2.location.host + strTemp;
 				}
-				else if(strTemp.Substring(0, 3).ToLower() == "../")
+				else if(strTemp.StartsWith("../"))
 				{
 					string strCurrentURL = objDocument2.location.href;
 					string[] arrCurrentURL = strCurrentURL.Split('/');
@@ -1978,7 +1978,7 @@ namespace IEAnalysis
 
 					strReturn = temp + strTemp;
 				} 
-				else if(strTemp.Substring(0, 7).ToLower() == "http://")
+				else if(strTemp.ToLower().StartsWith("http://"))
 				{
 					strReturn = strTemp;
 				}
@@ -2328,9 +2328,7 @@ namespace IEAnalysis
 
 			menuStop.Enabled = wbMain.Busy;
 			menuRefresh.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_REFRESH)) == intDisabled);
-			// Text size is enabled when the zoom status is exactly SUPPORTED, not the
-			// SUPPORTED|ENABLED value used for the other menus.
-			menuTextSize.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_ZOOM)) == Convert.ToInt32(SHDocVw.OLECMDF.OLECMDF_SUPPORTED));
+			menuTextSize.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_ZOOM)) == intDisabled);
 		}
 
 		private void menuBack_Click(object sender, System.EventArgs e)
