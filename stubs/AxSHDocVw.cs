@@ -80,7 +80,7 @@ namespace AxSHDocVw
 
 	// The control is also the object GetOcx returns: the browser (pDisp) and the connection point
 	// container with its single DWebBrowserEvents connection point.
-	public class AxWebBrowser : Control, ISupportInitialize, UCOMIConnectionPointContainer, UCOMIConnectionPoint, SHDocVw.WebBrowser
+	public class AxWebBrowser : Panel, ISupportInitialize, UCOMIConnectionPointContainer, UCOMIConnectionPoint, SHDocVw.WebBrowser
 	{
 		private const string BLANK_PAGE = "<html><head><title></title></head><body></body></html>";
 
