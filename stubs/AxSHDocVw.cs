@@ -115,7 +115,7 @@ namespace AxSHDocVw
 			txtView.HideSelection = false;
 			txtView.ScrollBars = ScrollBars.Both;
 			txtView.Dock = DockStyle.Fill;
-			txtView.Font = new Font(txtView.Font.FontFamily, 6 + 2 * intZoom);
+			Font = new Font(Font.FontFamily, 6 + 2 * intZoom);
 			Controls.Add(txtView);
 			objPrintDocument.PrintPage += new PrintPageEventHandler(objPrintDocument_PrintPage);
 		}
@@ -277,7 +277,7 @@ namespace AxSHDocVw
 					if(pvaIn is int)
 					{
 						intZoom = (int) pvaIn;
-						txtView.Font = new Font(txtView.Font.FontFamily, 6 + 2 * intZoom);
+						Font = new Font(Font.FontFamily, 6 + 2 * intZoom);
 					}
 					pvaOut = intZoom;
 					break;
@@ -293,12 +293,14 @@ namespace AxSHDocVw
 					dlgPrint.Document = objPrintDocument;
 					if(dlgPrint.ShowDialog(this) == DialogResult.OK)
 					{
+						objPrintDocument.PrintController = new StandardPrintController();
 						objPrintDocument.Print();
 					}
 					break;
 
 				case OLECMDID.OLECMDID_PRINTPREVIEW:
 					PrintPreviewDialog dlgPreview = new PrintPreviewDialog();
+					objPrintDocument.PrintController = new StandardPrintController();
 					dlgPreview.Document = objPrintDocument;
 					dlgPreview.ShowDialog(this);
 					break;
