@@ -1,6 +1,7 @@
 // Stand-in for the URLComboBox control (CP.Windows.Forms), an outside address box that no
 // registry serves: a ComboBox that lists the typed URLs kept under MRUKeyHive\MRUKey (values
 // url1, url2, ... in that order) and turns on the ComboBox's own auto-complete over them.
+// While the text matches an item, Mono's ComboBox raises no KeyDown, so Enter is raised from KeyPress.
 namespace CP.Windows.Forms
 {
 	using System;
@@ -25,6 +26,24 @@ namespace CP.Windows.Forms
 		public AutoCompleteFlags Flags { get; set; }
 		public string MRUKey { get; set; }
 		public MRUKeyHive MRUKeyHive { get; set; }
+
+		private bool blnEnterDown;
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			blnEnterDown = (e.KeyCode == Keys.Enter);
+			base.OnKeyDown(e);
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			base.OnKeyPress(e);
+			if(e.KeyChar == (char)13 && !blnEnterDown)
+			{
+				base.OnKeyDown(new KeyEventArgs(Keys.Enter));
+			}
+			blnEnterDown = false;
+		}
 
 		protected override void OnCreateControl()
 		{
