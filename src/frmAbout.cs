@@ -68,6 +68,8 @@ namespace IEAnalysis
 			pt01 = new Point(intStartX, intStartY+1);
 			pt02 = new Point(intWidth, intStartY+1);			
 			e.Graphics.DrawLine(p02, pt01, pt02);
+			p01.Dispose();
+			p02.Dispose();
 		}
 
 		private void llblHomepage_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -78,13 +80,20 @@ namespace IEAnalysis
 			Microsoft.Win32.RegistryKey keyRegistry = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command");
 			// The command's default value holds the browser path; an empty result would make the
 			// Substring calls below throw.
-			string sData = (string)keyRegistry.GetValue("");
+			string sData = (keyRegistry == null) ? null : (string)keyRegistry.GetValue("");
+			if( keyRegistry != null )
+				keyRegistry.Close();
+			if( sData == null )
+			{
+				this.Cursor = Cursors.Default;
+				return;
+			}
 
-			// Cut just before the first '-', dropping a switch that follows the path (for "x.exe"
-			// -url, the space before it). Index 0 would throw from Substring.
-			int intPos = sData.IndexOf("-");
-			if( intPos > -1 )
-				sData = sData.Substring(0, intPos-1);
+			// A quoted path ends at its closing quote, which drops the arguments after it (for
+			// "x.exe" "%1"). An unquoted one is cut before its first " -" switch (for x.exe -url).
+			int intPos = sData.StartsWith("\"") ? sData.IndexOf("\"", 1) + 1 : sData.IndexOf(" -");
+			if( intPos > 0 )
+				sData = sData.Substring(0, intPos);
 			// Strip a leading quote from a quoted executable path.
 			if( sData.Substring(0,1).Equals("\"") )
 				sData = sData.Substring(1, sData.Length-1);

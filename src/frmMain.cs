@@ -252,7 +252,10 @@ namespace IEAnalysis
 				case 7:	//"EXPAND_TREE_ALL":
 					this.Cursor = Cursors.WaitCursor;
 					tvHTMLDOM.ExpandAll();
-					tvHTMLDOM.Nodes[0].EnsureVisible();
+					if(tvHTMLDOM.Nodes.Count > 0)
+					{
+						tvHTMLDOM.Nodes[0].EnsureVisible();
+					}
 					this.Cursor = Cursors.Default;
 					break;
 
@@ -1231,12 +1234,21 @@ namespace IEAnalysis
 			this.Cursor = Cursors.WaitCursor;
 
 			RegistryKey regTextLogKey = Registry.ClassesRoot.OpenSubKey("txtfile\\shell\\open\\command");
-			string strTextLogPath = (string) regTextLogKey.GetValue("");
+			string strTextLogPath = (regTextLogKey == null) ? null : (string) regTextLogKey.GetValue("");
+			if(regTextLogKey != null)
+			{
+				regTextLogKey.Close();
+			}
+			if(strTextLogPath == null)
+			{
+				this.Cursor = Cursors.Default;
+				return;
+			}
 			// Removing the %1 placeholder leaves the editor's command, and the daily log file name
 			// is then passed as its argument.
 			strTextLogPath = strTextLogPath.Replace("%1", "").Trim();
 
-			System.Diagnostics.Process.Start(strTextLogPath, DateTime.Now.ToString("yyyyMMdd") + ".txt");
+			System.Diagnostics.Process.Start(strTextLogPath, Path.GetFileName(objFileStream.Name));
 
 			this.Cursor = Cursors.Default;
 		}
@@ -1256,15 +1268,24 @@ namespace IEAnalysis
 			strType = strType.ToUpper();
 			RegistryKey regIEKey = Registry.ClassesRoot.OpenSubKey("http\\shell\\open\\command");
 
-			string internetPath = (string)regIEKey.GetValue("");
-			// The registry command line is cut to the bare executable path. For example,
-			// "\"C:\\P\\iexplore.exe\" -nohome" is cut before the first '-'. The "-1" also drops
-			// the space before it, which leaves "\"C:\\P\\iexplore.exe\"", and the next two steps
-			// remove the quotes. A path that itself contains '-' would be cut inside the path.
-			int cutPoint = internetPath.IndexOf("-");
-			if(cutPoint > -1)
+			string internetPath = (regIEKey == null) ? null : (string)regIEKey.GetValue("");
+			if(regIEKey != null)
 			{
-				internetPath = internetPath.Substring(0, cutPoint - 1);
+				regIEKey.Close();
+			}
+			if(internetPath == null)
+			{
+				this.Cursor = Cursors.Default;
+				return;
+			}
+			// The registry command line is cut to the bare executable path. For example,
+			// "\"C:\\P\\iexplore.exe\" -nohome" is cut after its closing quote, which leaves
+			// "\"C:\\P\\iexplore.exe\"", and the next two steps remove the quotes. An unquoted
+			// command is cut before its first " -" switch.
+			int cutPoint = internetPath.StartsWith("\"") ? internetPath.IndexOf("\"", 1) + 1 : internetPath.IndexOf(" -");
+			if(cutPoint > 0)
+			{
+				internetPath = internetPath.Substring(0, cutPoint);
 			}
 			if(internetPath.Substring(0, 1) == "\"")
 			{
@@ -1293,13 +1314,22 @@ namespace IEAnalysis
 
 			RegistryKey regIEKey = Registry.ClassesRoot.OpenSubKey("http\\shell\\open\\command");
 
-			string internetPath = (string)regIEKey.GetValue("");
+			string internetPath = (regIEKey == null) ? null : (string)regIEKey.GetValue("");
+			if(regIEKey != null)
+			{
+				regIEKey.Close();
+			}
+			if(internetPath == null)
+			{
+				this.Cursor = Cursors.Default;
+				return;
+			}
 			// This is the same command-line trimming as in OpenTorleVex. See there for a worked
 			// example.
-			int cutPoint = internetPath.IndexOf("-");
-			if(cutPoint > -1)
+			int cutPoint = internetPath.StartsWith("\"") ? internetPath.IndexOf("\"", 1) + 1 : internetPath.IndexOf(" -");
+			if(cutPoint > 0)
 			{
-				internetPath = internetPath.Substring(0, cutPoint - 1);
+				internetPath = internetPath.Substring(0, cutPoint);
 			}
 			if(internetPath.Substring(0, 1) == "\"")
 			{
@@ -1947,7 +1977,7 @@ namespace IEAnalysis
 
 				if(strTemp.StartsWith("/"))
 				{
-					strReturn = "http://" + objDocument2.location.host + strTemp;
+					strReturn = objDocument2.location.protocol + "//" + objDocument2.location.host + strTemp;
 				}
 				else if(strTemp.StartsWith("../"))
 				{
@@ -1978,7 +2008,7 @@ namespace IEAnalysis
 
 					strReturn = temp + strTemp;
 				} 
-				else if(strTemp.ToLower().StartsWith("http://"))
+				else if(strTemp.ToLower().StartsWith("http://") || strTemp.ToLower().StartsWith("https://"))
 				{
 					strReturn = strTemp;
 				}
@@ -2452,7 +2482,10 @@ namespace IEAnalysis
 		{
 			this.Cursor = Cursors.WaitCursor;
 			tvHTMLDOM.ExpandAll();
-			tvHTMLDOM.Nodes[0].EnsureVisible();
+			if(tvHTMLDOM.Nodes.Count > 0)
+			{
+				tvHTMLDOM.Nodes[0].EnsureVisible();
+			}
 			this.Cursor = Cursors.Default;
 		}
 

@@ -52,6 +52,7 @@ namespace mshtml
 		public string host;
 		public string href;
 		public string pathname;
+		public string protocol;
 	}
 
 	public class HTMLDocument : IHTMLDocument2
@@ -131,6 +132,7 @@ namespace mshtml
 				objLocation.host = objURI.Authority;
 				objLocation.href = strURL;
 				objLocation.pathname = objURI.AbsolutePath;
+				objLocation.protocol = objURI.Scheme + ":";
 				return objLocation;
 			}
 		}

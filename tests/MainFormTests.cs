@@ -20,7 +20,7 @@ namespace IEAnalysis.Tests
 		{
 			objServer.Pages["/dir/sub/page.htm"] = "<!-- top comment -->\n<html><head><title>Test Page</title></head>\n<body><div style=\"border-color: red\"><p>Hello <b>world</b></p><input type=\"text\" name=\"q\"></div>\n<iframe src=\"a.htm\"></iframe></body></html>";
 			objServer.Pages["/dir/sub/frames.htm"] = "<html><head><title>Frames</title></head><frameset cols=\"50%,50%\"><frame src=\"a.htm\"><frame src=\"../b.htm\"></frameset></html>";
-			objServer.Pages["/dir/sub/srcs.htm"] = "<html><body><iframe src=\"/dir/b.htm\"></iframe><iframe src=\"./a.htm\"></iframe><iframe></iframe><iframe src=\"HTTP://" + objServer.Root.Substring(7) + "x.htm\"></iframe></body></html>";
+			objServer.Pages["/dir/sub/srcs.htm"] = "<html><body><iframe src=\"/dir/b.htm\"></iframe><iframe src=\"./a.htm\"></iframe><iframe></iframe><iframe src=\"HTTP://" + objServer.Root.Substring(7) + "x.htm\"></iframe><iframe src=\"https://example.test/x.htm\"></iframe></body></html>";
 			objServer.Pages["/dir/sub/a.htm"] = "<html><head><title>A</title></head><body>A page</body></html>";
 			objServer.Pages["/dir/b.htm"] = "<html><head><title>B</title></head><body>B page</body></html>";
 		}
@@ -240,7 +240,7 @@ namespace IEAnalysis.Tests
 			h = new FormHarness();
 			h.Go(Page("dir/sub/srcs.htm"));
 
-			Assert.Equal(new[] { "최상위 프레임셋", "<IFRAME> " + Page("dir/b.htm"), "<IFRAME> " + Page("dir/sub/a.htm"), "<IFRAME> about:blank", "<IFRAME> HTTP://" + objServer.Root.Substring(7) + "x.htm" }, FormHarness.Texts(h.Get<ComboBox>("cmbFrame").Items));
+			Assert.Equal(new[] { "최상위 프레임셋", "<IFRAME> " + Page("dir/b.htm"), "<IFRAME> " + Page("dir/sub/a.htm"), "<IFRAME> about:blank", "<IFRAME> HTTP://" + objServer.Root.Substring(7) + "x.htm", "<IFRAME> https://example.test/x.htm" }, FormHarness.Texts(h.Get<ComboBox>("cmbFrame").Items));
 		}
 
 		[Fact]
@@ -302,6 +302,12 @@ namespace IEAnalysis.Tests
 			h.Go(Page("dir/sub/page.htm"));
 			h.Tool("EXPAND_TREE_ALL");
 			Assert.All(FormHarness.All(h.Get<TreeView>("tvHTMLDOM").Nodes).Where(n => n.Nodes.Count > 0), n => Assert.True(n.IsExpanded, n.Text));
+
+			// While a page loads, the tree is empty.
+			h.Enter(Page("slow"));
+			h.Get<MenuItem>("menuDOMTreeExpand").PerformClick();
+			h.Tool("EXPAND_TREE_ALL");
+			Assert.Equal(Cursors.Default, h.Form.Cursor);
 		}
 
 		[Fact]

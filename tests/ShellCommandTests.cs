@@ -23,7 +23,7 @@ namespace IEAnalysis.Tests
 		{
 			File.WriteAllText(strRecorder, "#!/bin/sh\nprintf '%s\\n' \"$@\" > " + strRecord + ".part && mv " + strRecord + ".part " + strRecord + "\n");
 			Process.Start("chmod", "+x " + strRecorder).WaitForExit();
-			objOldBrowser = Register("http", "\"" + strRecorder + "\" -- \"%1\"");
+			objOldBrowser = Register("http", "\"" + strRecorder + "\" \"%1\"");
 			objOldEditor = Register("txtfile", strRecorder + " %1");
 			h = new FormHarness();
 		}
@@ -67,6 +67,26 @@ namespace IEAnalysis.Tests
 
 			h.Menu("menuDownload");
 			Assert.Equal(new[] { "http://www.homepage.example/asp_0014.asp" }, Recorded());
+
+			FormHarness.Raise(new frmAbout().Controls["llblHomepage"], "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+			Assert.Equal(new[] { "http://www.homepage.example/" }, Recorded());
+		}
+
+		[Fact]
+		public void NoCommandRegistered_TheItemsAndTheLinkStartNothing()
+		{
+			Register("http", null);
+			Register("txtfile", null);
+			frmAbout objAbout = new frmAbout();
+
+			FormHarness.Raise(objAbout.Controls["llblHomepage"], "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+			h.Tool("TORLEVEX");
+			h.Tool("EXPLORER");
+			h.Menu("menuOpenNavigationEventLog");
+
+			Assert.Equal(Cursors.Default, objAbout.Cursor);
+			Assert.Equal(Cursors.Default, h.Form.Cursor);
+			Assert.False(File.Exists(strRecord));
 		}
 
 		[Fact]
