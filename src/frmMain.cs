@@ -50,8 +50,8 @@ namespace IEAnalysis
 		private System.Windows.Forms.ToolBarButton tbRefresh;
 		private System.Windows.Forms.ToolBarButton tbHome;
 		private System.Windows.Forms.ToolBarButton tbSeparator01;
-		private System.Windows.Forms.ToolBarButton tbButton01;
-		private System.Windows.Forms.ToolBarButton tbButton02;
+		private System.Windows.Forms.ToolBarButton tbHTMLTag;
+		private System.Windows.Forms.ToolBarButton tbNavigationEventLog;
 		private System.Windows.Forms.ToolBarButton tbSeparator02;
 		private System.Windows.Forms.ToolBarButton tbExpandAll;
 		private System.Windows.Forms.ToolBarButton tbSeparator03;
@@ -233,8 +233,8 @@ namespace IEAnalysis
 				case 3:	//"WB_REFRESH":
 					// Refresh level 3 asks the browser to reload completely rather than use cached
 					// content.
-					object objReferesh1 = 3;
-					wbMain.Refresh2(ref objReferesh1);
+					object objLevel = 3;
+					wbMain.Refresh2(ref objLevel);
 					break;
 
 				case 4:	//"WB_HOME":
@@ -290,12 +290,12 @@ namespace IEAnalysis
 			// The node's Tag is parsed back into the sourceIndex stored by HTMLTagTrace, so every
 			// node must carry a numeric Tag.
 			object objItem = Int32.Parse(e.Node.Tag.ToString());
-			object objNulltype = null;
-			object objExists = System.Type.Missing;
+			object objLastItem = null;
+			object objNulltype = System.Type.Missing;
 			string strTagName = "";
 
 			mshtml.IHTMLDocument2 objDocument2 = (IHTMLDocument2) wbMain.Document;
-			mshtml.IHTMLElement objElement = objDocument2.all.item(objItem, objExists) as mshtml.IHTMLElement;
+			mshtml.IHTMLElement objElement = objDocument2.all.item(objItem, objNulltype) as mshtml.IHTMLElement;
 
 			if(objElement != null)
 			{
@@ -317,7 +317,7 @@ namespace IEAnalysis
 						objStartPage = strURL;
 					}
 
-					wbMain.Navigate2(ref objStartPage, ref objExists, ref objExists, ref objExists, ref objExists);
+					wbMain.Navigate2(ref objStartPage, ref objNulltype, ref objNulltype, ref objNulltype, ref objNulltype);
 					return;
 				}
 
@@ -332,8 +332,8 @@ namespace IEAnalysis
 				// that was never saved, or saved without ever being restored.
 				if(iLastTagSrcIndex > -1)
 				{
-					objNulltype = iLastTagSrcIndex;
-					IHTMLElement objElement2 = objDocument2.all.item(objNulltype, objExists) as mshtml.IHTMLElement;
+					objLastItem = iLastTagSrcIndex;
+					IHTMLElement objElement2 = objDocument2.all.item(objLastItem, objNulltype) as mshtml.IHTMLElement;
 
 					if(objElement2.tagName != "HTML" && objElement2.tagName != "HEAD" && objElement2.tagName != "TITLE" && objElement2.tagName != "BODY" && objElement2.tagName != "TBODY" && objElement2.tagName != "TR" && objElement2.tagName != "BR")
 					{
@@ -569,8 +569,8 @@ namespace IEAnalysis
 			this.tbRefresh = new System.Windows.Forms.ToolBarButton();
 			this.tbHome = new System.Windows.Forms.ToolBarButton();
 			this.tbSeparator01 = new System.Windows.Forms.ToolBarButton();
-			this.tbButton01 = new System.Windows.Forms.ToolBarButton();
-			this.tbButton02 = new System.Windows.Forms.ToolBarButton();
+			this.tbHTMLTag = new System.Windows.Forms.ToolBarButton();
+			this.tbNavigationEventLog = new System.Windows.Forms.ToolBarButton();
 			this.tbSeparator02 = new System.Windows.Forms.ToolBarButton();
 			this.tbExpandAll = new System.Windows.Forms.ToolBarButton();
 			this.tbSeparator03 = new System.Windows.Forms.ToolBarButton();
@@ -637,7 +637,7 @@ namespace IEAnalysis
 																					 this.menuProperty,
 																					 this.menuExit});
 			this.menuFile.Text = "파일(&F)";
-			this.menuFile.Popup += new System.EventHandler(this.menuFile_Click);
+			this.menuFile.Popup += new System.EventHandler(this.menuFile_Popup);
 			// 
 			// menuSave
 			// 
@@ -766,7 +766,7 @@ namespace IEAnalysis
 																					 this.menuSP34,
 																					 this.menuIEShow});
 			this.menuView.Text = "보기(&V)";
-			this.menuView.Popup += new System.EventHandler(this.menuView_Click);
+			this.menuView.Popup += new System.EventHandler(this.menuView_Popup);
 			// 
 			// menuHTMLTag
 			// 
@@ -848,8 +848,8 @@ namespace IEAnalysis
 																					   this.tbRefresh,
 																					   this.tbHome,
 																					   this.tbSeparator01,
-																					   this.tbButton01,
-																					   this.tbButton02,
+																					   this.tbHTMLTag,
+																					   this.tbNavigationEventLog,
 																					   this.tbSeparator02,
 																					   this.tbExpandAll,
 																					   this.tbSeparator03,
@@ -898,20 +898,20 @@ namespace IEAnalysis
 			// 
 			this.tbSeparator01.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
 			// 
-			// tbButton01
+			// tbHTMLTag
 			// 
-			this.tbButton01.ImageIndex = 5;
-			this.tbButton01.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
-			this.tbButton01.Tag = "SHOW_HTML";
-			this.tbButton01.ToolTipText = "HTML 태그";
+			this.tbHTMLTag.ImageIndex = 5;
+			this.tbHTMLTag.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
+			this.tbHTMLTag.Tag = "SHOW_HTML";
+			this.tbHTMLTag.ToolTipText = "HTML 태그";
 			// 
-			// tbButton02
+			// tbNavigationEventLog
 			// 
-			this.tbButton02.ImageIndex = 6;
-			this.tbButton02.Pushed = true;
-			this.tbButton02.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
-			this.tbButton02.Tag = "SHOW_EVENTLIST";
-			this.tbButton02.ToolTipText = "네비게이션 이벤트 로그";
+			this.tbNavigationEventLog.ImageIndex = 6;
+			this.tbNavigationEventLog.Pushed = true;
+			this.tbNavigationEventLog.Style = System.Windows.Forms.ToolBarButtonStyle.ToggleButton;
+			this.tbNavigationEventLog.Tag = "SHOW_EVENTLIST";
+			this.tbNavigationEventLog.ToolTipText = "네비게이션 이벤트 로그";
 			// 
 			// tbSeparator02
 			// 
@@ -1361,7 +1361,7 @@ namespace IEAnalysis
 		private void HTMLTagTraceHolder(mshtml.IHTMLDocument2 objDocument2)
 		{
 			object objItem;
-			object strNoUsed = System.Type.Missing;
+			object objNulltype = System.Type.Missing;
 			int intHTMLcount = 0;
 			int intItemCount = 0;
 			int i = 0;
@@ -1374,7 +1374,7 @@ namespace IEAnalysis
 				sbMain.Panels[0].Text = "문서의 DOM 트리 구조 분석 중...";
 
 				objItem = i;
-				mshtml.IHTMLElement objElement = objDocument2.all.item(objItem, strNoUsed) as mshtml.IHTMLElement;
+				mshtml.IHTMLElement objElement = objDocument2.all.item(objItem, objNulltype) as mshtml.IHTMLElement;
 				if(objElement != null)
 				{
 					string strTagName = objElement.tagName;
@@ -1487,8 +1487,8 @@ namespace IEAnalysis
 				for(int j = 0; j < i; j++)
 				{
 					object objItem = j;
-					object strNoUsed = System.Type.Missing;
-					mshtml.IHTMLElement objChildrenElement = objChildrenCollection.item(objItem, strNoUsed) as mshtml.IHTMLElement;
+					object objNulltype = System.Type.Missing;
+					mshtml.IHTMLElement objChildrenElement = objChildrenCollection.item(objItem, objNulltype) as mshtml.IHTMLElement;
 
 					if(objChildrenElement != null)
 					{
@@ -1858,7 +1858,7 @@ namespace IEAnalysis
 			switch(enumType)
 			{
 				case ToolBarButtonState.HTML:
-					// Buttons[6] and [7] are tbButton01 (HTML) and tbButton02 (event log), counted
+					// Buttons[6] and [7] are tbHTMLTag (HTML) and tbNavigationEventLog (event log), counted
 					// including the separators. Reordering the toolbar would break these indexes,
 					// and the same applies to Buttons[0]/[1] (Back/Forward) in frmMain_Load and
 					// wbMain_CommandStateChange. The two views are exclusive: one panel is visible
@@ -2227,9 +2227,9 @@ namespace IEAnalysis
 				// The sum is SUPPORTED (1) + ENABLED (2) = 3. A command counts as available only
 				// if its status is exactly 3, so any extra flag such as LATCHED makes the test
 				// false.
-				int intDisabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
+				int intEnabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
 
-				tbRefresh.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_REFRESH)) == intDisabled);
+				tbRefresh.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_REFRESH)) == intEnabled);
 				// Stop is available only while the browser reports Busy.
 				tbStop.Enabled = wbMain.Busy;
 			}
@@ -2248,16 +2248,16 @@ namespace IEAnalysis
 
 		#region 메인 메뉴 이벤트 트래핑 함수 영역
 
-		private void menuFile_Click(object sender, System.EventArgs e)
+		private void menuFile_Popup(object sender, System.EventArgs e)
 		{
-			int intDisabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
+			int intEnabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
 
-			menuSave.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_SAVE)) == intDisabled);
-			menuSaveAs.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_SAVEAS)) == intDisabled);
-			menuPageSetup.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PAGESETUP)) == intDisabled);
-			menuPrint.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PRINT)) == intDisabled);
-			menuPrintPreview.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PRINTPREVIEW)) == intDisabled);
-			menuProperty.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PROPERTIES)) == intDisabled);
+			menuSave.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_SAVE)) == intEnabled);
+			menuSaveAs.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_SAVEAS)) == intEnabled);
+			menuPageSetup.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PAGESETUP)) == intEnabled);
+			menuPrint.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PRINT)) == intEnabled);
+			menuPrintPreview.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PRINTPREVIEW)) == intEnabled);
+			menuProperty.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PROPERTIES)) == intEnabled);
 		}
 
 		private void menuSave_Click(object sender, System.EventArgs e)
@@ -2315,12 +2315,12 @@ namespace IEAnalysis
 
 		private void menuEdit_Popup(object sender, System.EventArgs e)
 		{
-			int intDisabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
+			int intEnabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
 
-			menuCut.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_CUT)) == intDisabled);
-			menuCopy.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_COPY)) == intDisabled);
-			menuPaste.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PASTE)) == intDisabled);
-			menuSelectAll.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_SELECTALL)) == intDisabled);
+			menuCut.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_CUT)) == intEnabled);
+			menuCopy.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_COPY)) == intEnabled);
+			menuPaste.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PASTE)) == intEnabled);
+			menuSelectAll.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_SELECTALL)) == intEnabled);
 		}
 
 		private void menuCut_Click(object sender, System.EventArgs e)
@@ -2352,13 +2352,13 @@ namespace IEAnalysis
 		}
 
 
-		private void menuView_Click(object sender, System.EventArgs e)
+		private void menuView_Popup(object sender, System.EventArgs e)
 		{
-			int intDisabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
+			int intEnabled = (int) SHDocVw.OLECMDF.OLECMDF_SUPPORTED + (int) SHDocVw.OLECMDF.OLECMDF_ENABLED;
 
 			menuStop.Enabled = wbMain.Busy;
-			menuRefresh.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_REFRESH)) == intDisabled);
-			menuTextSize.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_ZOOM)) == intDisabled);
+			menuRefresh.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_REFRESH)) == intEnabled);
+			menuTextSize.Enabled = (Convert.ToInt32(wbMain.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_ZOOM)) == intEnabled);
 		}
 
 		private void menuBack_Click(object sender, System.EventArgs e)
@@ -2383,9 +2383,9 @@ namespace IEAnalysis
 		private void menuRefresh_Click(object sender, System.EventArgs e)
 		{
 			// Level 3 is the same complete reload as the toolbar refresh button.
-			object objNulltype = 3;
+			object objLevel = 3;
 
-			wbMain.Refresh2(ref objNulltype);
+			wbMain.Refresh2(ref objLevel);
 		}
 
 		private void menuHTMLTag_Click(object sender, System.EventArgs e)
