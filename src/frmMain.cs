@@ -176,8 +176,8 @@ namespace IEAnalysis
 
 			// Back and Forward stay disabled until CommandStateChange reports history in that
 			// direction.
-			tbMain.Buttons[0].Enabled = false;
-			tbMain.Buttons[1].Enabled = false;
+			tbBack.Enabled = false;
+			tbForward.Enabled = false;
 
 			menuHTMLTag.Checked = false;
 			menuNavigationEventLog.Checked = true;
@@ -274,9 +274,9 @@ namespace IEAnalysis
 
 		private void cmbAddress_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Key value 13 is Enter. The typed text is passed to Navigate2 unchanged, and the
+			// The typed text is passed to Navigate2 unchanged when Enter is pressed, and the
 			// other arguments are Missing so the browser uses its defaults.
-			if(e.KeyValue == 13)
+			if(e.KeyCode == Keys.Enter)
 			{
 				object objURL = cmbAddress.Text;
 				object objNulltype = System.Type.Missing;
@@ -1371,7 +1371,7 @@ namespace IEAnalysis
 			intHTMLcount = objDocument2.all.length;
 			for(i = 0; i < intHTMLcount; i++)
 			{
-				sbMain.Panels[0].Text = "문서의 DOM 트리 구조 분석 중...";
+				sbPanelMain.Text = "문서의 DOM 트리 구조 분석 중...";
 
 				objItem = i;
 				mshtml.IHTMLElement objElement = objDocument2.all.item(objItem, objNulltype) as mshtml.IHTMLElement;
@@ -1423,7 +1423,7 @@ namespace IEAnalysis
 			tvHTMLDOM.Nodes[0].EnsureVisible();
 			tvHTMLDOM.EndUpdate();
 
-			sbMain.Panels[0].Text = "완료";
+			sbPanelMain.Text = "완료";
 		}
 
 		private void HTMLTagTrace(mshtml.IHTMLElement objElement, TreeNode objParentNode)
@@ -1858,13 +1858,9 @@ namespace IEAnalysis
 			switch(enumType)
 			{
 				case ToolBarButtonState.HTML:
-					// Buttons[6] and [7] are tbHTMLTag (HTML) and tbNavigationEventLog (event log), counted
-					// including the separators. Reordering the toolbar would break these indexes,
-					// and the same applies to Buttons[0]/[1] (Back/Forward) in frmMain_Load and
-					// wbMain_CommandStateChange. The two views are exclusive: one panel is visible
-					// and its button is pushed.
-					tbMain.Buttons[6].Pushed = true;
-					tbMain.Buttons[7].Pushed = false;
+					// The two views are exclusive: one panel is visible and its button is pushed.
+					tbHTMLTag.Pushed = true;
+					tbNavigationEventLog.Pushed = false;
 
 					menuHTMLTag.Checked = true;
 					menuNavigationEventLog.Checked = false;
@@ -1875,8 +1871,8 @@ namespace IEAnalysis
 					break;
 
 				case ToolBarButtonState.EventList:
-					tbMain.Buttons[6].Pushed = false;
-					tbMain.Buttons[7].Pushed = true;
+					tbHTMLTag.Pushed = false;
+					tbNavigationEventLog.Pushed = true;
 
 					menuHTMLTag.Checked = false;
 					menuNavigationEventLog.Checked = true;
@@ -2214,12 +2210,12 @@ namespace IEAnalysis
 			{
 				// These keep Back and Forward in step with the browser's history. Both start
 				// disabled in frmMain_Load and in the menu designer settings.
-				tbMain.Buttons[1].Enabled = e.enable;
+				tbForward.Enabled = e.enable;
 				menuForward.Enabled = e.enable;
 			}
 			else if(e.command == unchecked((int) SHDocVw.CommandStateChangeConstants.CSC_NAVIGATEBACK))
 			{
-				tbMain.Buttons[0].Enabled = e.enable;
+				tbBack.Enabled = e.enable;
 				menuBack.Enabled = e.enable;
 			}
 			else if(e.command == unchecked((int) SHDocVw.CommandStateChangeConstants.CSC_UPDATECOMMANDS))
@@ -2237,7 +2233,7 @@ namespace IEAnalysis
 
 		private void wbMain_StatusTextChange(object sender, AxSHDocVw.DWebBrowserEvents2_StatusTextChangeEvent e)
 		{
-			sbMain.Panels[0].Text = e.text;
+			sbPanelMain.Text = e.text;
 		}
 
 		private void wbMain_TitleChange(object sender, AxSHDocVw.DWebBrowserEvents2_TitleChangeEvent e)
@@ -2410,28 +2406,27 @@ namespace IEAnalysis
 
 			wbMain.ExecWB(SHDocVw.OLECMDID.OLECMDID_ZOOM, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref objNulltype, ref objCurSize);
 			// ExecWB returns the current zoom level from 0 (smallest) to 4 (largest) in
-			// objCurSize. The submenu lists sizes from largest to smallest, so the menu index is 4
-			// minus the level.
+			// objCurSize. The submenu lists sizes from largest to smallest.
 			switch((int) objCurSize)
 			{
 				case 0:		// 가장 작게(A)
-					menuTextSize.MenuItems[4].Checked = true;
+					menuTextSizeA.Checked = true;
 					break;
 
 				case 1:		// 작게(&S)
-					menuTextSize.MenuItems[3].Checked = true;
+					menuTextSizeS.Checked = true;
 					break;
 
 				case 2:		// 보통(&M)
-					menuTextSize.MenuItems[2].Checked = true;
+					menuTextSizeM.Checked = true;
 					break;
 
 				case 3:		// 크게(&L)
-					menuTextSize.MenuItems[1].Checked = true;
+					menuTextSizeL.Checked = true;
 					break;
 
 				case 4:		// 가장 크게(G)
-					menuTextSize.MenuItems[0].Checked = true;
+					menuTextSizeG.Checked = true;
 					break;
 			}
 		}

@@ -38,7 +38,7 @@ namespace CP.Windows.Forms
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			base.OnKeyPress(e);
-			if(e.KeyChar == (char)13 && !blnEnterDown)
+			if(e.KeyChar == '\r' && !blnEnterDown)
 			{
 				base.OnKeyDown(new KeyEventArgs(Keys.Enter));
 			}
