@@ -1449,7 +1449,6 @@ namespace IEAnalysis
 			// Index 0 is always the header item added in wbMain_DocumentComplete.
 			if(strTagName == "FRAME" || strTagName == "IFRAME")
 			{
-				strFramedURL = "";
 				strFramedURL = GetFramedURL(objElement).Trim();
 
 				if(strFramedURL == "")
@@ -2011,8 +2010,6 @@ namespace IEAnalysis
 				else
 				{
 					string strPathName = objDocument2.location.href;
-					int intFileLength = strTemp.Length;
-					int intFolderLength = objDocument2.location.pathname.Length;
 
 					if(strPathName.IndexOf("?") > -1)
 					{
@@ -2051,8 +2048,7 @@ namespace IEAnalysis
 			// as its own Header row.
 			if(Headers.Trim().Length > 0)
 			{
-				string strHeader = Headers;
-				string[] arrHeader = strHeader.Split('\n');
+				string[] arrHeader = Headers.Split('\n');
 				
 				for(int i = 0; i < arrHeader.Length; i++)
 				{

@@ -51,7 +51,6 @@ namespace mshtml
 	{
 		public string host;
 		public string href;
-		public string pathname;
 		public string protocol;
 	}
 
@@ -131,7 +130,6 @@ namespace mshtml
 				HTMLLocation objLocation = new HTMLLocation();
 				objLocation.host = objURI.Authority;
 				objLocation.href = strURL;
-				objLocation.pathname = objURI.AbsolutePath;
 				objLocation.protocol = objURI.Scheme + ":";
 				return objLocation;
 			}
